@@ -1,0 +1,12 @@
+using UnityEngine;
+
+public class ClasterBombExplosion : MonoBehaviour {
+
+	void Start () {
+	
+	}
+
+	void Update(){
+
+	}
+}

@@ -1,0 +1,9 @@
+using UnityEngine;
+
+public class EmitOn : MonoBehaviour {
+
+	void Start () {
+		particleEmitter.emit = false;
+		particleEmitter.Emit();
+	}
+}

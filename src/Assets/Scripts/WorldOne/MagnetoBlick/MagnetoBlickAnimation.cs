@@ -1,0 +1,12 @@
+using UnityEngine;
+
+public class MagnetoBlickAnimation : MonoBehaviour
+{
+	void Start ()
+	{
+	}
+	
+	void Update ()
+	{
+	}
+}
