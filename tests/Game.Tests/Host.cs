@@ -1,0 +1,65 @@
+// The host's side for the tests: a fresh engine and game statics per test, frames, clicks and drags.
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Reflection;
+using UnityEngine;
+using Xunit;
+
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
+public abstract class Host
+{
+	static readonly List<KeyValuePair<FieldInfo, object>> statics = typeof(ButtonsTouch).Assembly.GetTypes()
+		.SelectMany(t => t.GetFields(BindingFlags.Static | BindingFlags.Public | BindingFlags.NonPublic))
+		.Where(f => !f.IsLiteral && !f.IsInitOnly)
+		.Select(f => new KeyValuePair<FieldInfo, object>(f, f.GetValue(null))).ToList();
+
+	protected Host()
+	{
+		Engine.Reset();
+		foreach (var s in statics) s.Key.SetValue(null, s.Value);
+	}
+
+	protected static GameObject Add(string name, params Type[] components) { return Scenes.Add(name, components); }
+	protected static T Fill<T>(T script) where T : Component { return Scenes.Fill(script); }
+	protected static GameObject Find(string name) { return GameObject.Find(name); }
+
+	protected static void Run(int frames) { for (int i = 0; i < frames; i++) Engine.Frame(); }
+	protected static void RunSeconds(float seconds) { float end = Time.time + seconds - 0.001f; while (Time.time < end) Engine.Frame(); }
+
+	/// <summary>The defaults of a first launch and the English texts, as StartUp and Localization write them.</summary>
+	protected static void Launched(string language = "English")
+	{
+		Application.LoadLevel("__LogoSyladex");
+		Add("bgPlane", typeof(StartUp));
+		Run(1);
+		Engine.Reset(true);
+		PlayerPrefs.SetString("systemLanguage", language);
+		Add("texts", typeof(Localization)).SendMessage("OnChangeSysLang");
+		Engine.Reset(true);
+	}
+
+	/// <summary>A level's first objects: its name, the top-down camera and bgPlane with the scripts it carries.</summary>
+	protected static GameObject Level(string name, params Type[] scripts)
+	{
+		Engine.SetLevel(name);
+		Scenes.Camera();
+		GameObject bg = Add("bgPlane", scripts);
+		bg.transform.localScale = new Vector3(10, 1, 10);
+		foreach (Type t in scripts) if (typeof(MonoBehaviour).IsAssignableFrom(t)) Fill(bg.GetComponent(t));
+		bg.AddComponent<AudioSource>();
+		return bg;
+	}
+
+	protected static void Press(Vector3 world) { Engine.MouseMove(Engine.ScreenPoint(world).x, Engine.ScreenPoint(world).y); Engine.MouseDown(); Run(1); }
+	protected static void MoveTo(Vector3 world, int frames = 1) { Engine.MouseMove(Engine.ScreenPoint(world).x, Engine.ScreenPoint(world).y); Run(frames); }
+	protected static void Release() { Engine.MouseUp(); Run(1); }
+	protected static void Click(Vector3 world) { Press(world); Release(); }
+	protected static void Click(string name) { Click(Find(name).transform.position); }
+
+	protected static string Text(GameObject go) { return go.GetComponent<TextMesh>().text; }
+	protected static IEnumerable<GameObject> All() { return UnityEngine.Object.FindObjectsOfType(typeof(GameObject)).Cast<GameObject>(); }
+	protected static List<string> Played(GameObject go) { return Engine.Played(go.GetComponent<AudioSource>()); }
+	protected static void NoErrors() { Assert.Equal(new List<string>(), Engine.Errors); }
+}
