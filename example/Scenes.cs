@@ -13,13 +13,12 @@ public static class Scenes
 		return go;
 	}
 
-	/// <summary>A blank prefab: a renderer, a text and a box collider, as the game's buttons and texts have.</summary>
+	/// <summary>A blank prefab: a renderer and a text; the ones that are touched get a box collider where they are used.</summary>
 	public static GameObject Blank(string name)
 	{
 		GameObject go = Engine.Prefab(name);
 		go.AddComponent<MeshRenderer>();
 		go.AddComponent<TextMesh>();
-		go.AddComponent<BoxCollider>();
 		return go;
 	}
 
