@@ -26,15 +26,21 @@ public abstract class Host
 	protected static GameObject Find(string name) { return GameObject.Find(name); }
 
 	protected static void Run(int frames) { for (int i = 0; i < frames; i++) Engine.Frame(); }
-	protected static void RunSeconds(float seconds) { float end = Time.time + seconds - 0.001f; while (Time.time < end) Engine.Frame(); }
+	protected static void RunSeconds(float seconds) { Run((int)System.Math.Round(seconds / 0.02f)); }
 
-	/// <summary>The defaults of a first launch and the English texts, as StartUp and Localization write them.</summary>
+	/// <summary>The defaults of a first launch and the texts, as StartUp and Localization write them.</summary>
 	protected static void Launched(string language = "English")
 	{
 		Application.LoadLevel("__LogoSyladex");
 		Add("bgPlane", typeof(StartUp));
 		Run(1);
 		Engine.Reset(true);
+		Texts(language);
+	}
+
+	/// <summary>Only the str* texts, as Localization writes them.</summary>
+	protected static void Texts(string language = "English")
+	{
 		PlayerPrefs.SetString("systemLanguage", language);
 		Add("texts", typeof(Localization)).SendMessage("OnChangeSysLang");
 		Engine.Reset(true);
@@ -58,8 +64,24 @@ public abstract class Host
 	protected static void Click(Vector3 world) { Press(world); Release(); }
 	protected static void Click(string name) { Click(Find(name).transform.position); }
 
-	protected static string Text(GameObject go) { return go.GetComponent<TextMesh>().text; }
+	protected static string Text(GameObject go) { TextMesh t = go.GetComponent<TextMesh>(); return t ? t.text : null; }
 	protected static IEnumerable<GameObject> All() { return UnityEngine.Object.FindObjectsOfType(typeof(GameObject)).Cast<GameObject>(); }
 	protected static List<string> Played(GameObject go) { return Engine.Played(go.GetComponent<AudioSource>()); }
 	protected static void NoErrors() { Assert.Equal(new List<string>(), Engine.Errors); }
+}
+
+/// <summary>Hears the game's messages that a test's object would receive from the scripts.</summary>
+public class Listener : MonoBehaviour
+{
+	public List<string> heard = new List<string>();
+	void OnPause() { heard.Add("OnPause"); }
+	void OnPauseEnd() { heard.Add("OnPauseEnd"); }
+	void OnDamage() { heard.Add("OnDamage"); }
+	void OnBomb() { heard.Add("OnBomb"); }
+	void OnActive() { heard.Add("OnActive"); }
+	void OnAnimInvers() { heard.Add("OnAnimInvers"); }
+	void OnSparcleFireEnd() { heard.Add("OnSparcleFireEnd"); }
+	void OnOutroBoom() { heard.Add("OnOutroBoom"); }
+	void WinViewOn() { heard.Add("WinViewOn"); }
+	void LoseViewOn() { heard.Add("LoseViewOn"); }
 }

@@ -31,7 +31,7 @@ public class MenuTests : Host
 	public void M1_MainMenuPlayLoadsTheWorldsMoreQuitsAndCreditsOpenOnce()
 	{
 		MainMenu();
-		Assert.Contains("PLAY", All().Select(Text2));
+		Assert.Contains("PLAY", All().Select(Text));
 		Assert.Equal(-(10 * 4f / 3f / 2 - 1.2f), Find("SettingsButton").transform.position.x, 4);
 		Click("MoreButton");
 		Assert.True(Engine.QuitAsked);
@@ -135,7 +135,7 @@ public class MenuTests : Host
 		PlayerPrefs.SetInt("allStars", 100);
 		GameObject world = Chooser("__ChooseWorld").gameObject;
 		Assert.Equal(1, PlayerPrefs.GetInt("worldOpen2"));
-		string[] texts = All().Select(Text2).ToArray();
+		string[] texts = All().Select(Text).ToArray();
 		Assert.Contains("LOCKED", texts);
 		Assert.Contains("Collect 200", texts);
 		Assert.Contains("COMING SOON", texts);
@@ -180,6 +180,4 @@ public class MenuTests : Host
 		Run(1);
 		Assert.Equal("__MainIntro", Application.loadedLevelName);
 	}
-
-	static string Text2(GameObject go) { TextMesh t = go.GetComponent<TextMesh>(); return t ? t.text : null; }
 }
