@@ -22,7 +22,7 @@ public static class Scenes
 		return go;
 	}
 
-	/// <summary>What the Inspector would hold: a blank prefab, clip or texture for each empty public field.</summary>
+	/// <summary>What the Inspector would hold: a blank prefab, clip, texture or material for each empty public field.</summary>
 	public static T Fill<T>(T script) where T : Component
 	{
 		foreach (var f in script.GetType().GetFields())
@@ -31,6 +31,7 @@ public static class Scenes
 			if (f.FieldType == typeof(GameObject)) f.SetValue(script, Blank(f.Name));
 			else if (f.FieldType == typeof(AudioClip)) f.SetValue(script, new AudioClip { name = f.Name });
 			else if (f.FieldType == typeof(Texture)) f.SetValue(script, new Texture { name = f.Name });
+			else if (f.FieldType == typeof(Material)) f.SetValue(script, new Material { name = f.Name });
 		}
 		return script;
 	}

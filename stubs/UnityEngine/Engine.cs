@@ -78,8 +78,12 @@ namespace UnityEngine
 		{
 			if (Application.pendingLevel != null) Application.LoadLevel(Application.pendingLevel);
 			List<MonoBehaviour> all = Behaviours();
-			foreach (MonoBehaviour b in all)
-				if (!b.started && b) { b.started = true; Call(b, "Start"); }
+			for (int pass = 0; pass < 10 && all.Exists(b => !b.started); pass++)
+			{
+				foreach (MonoBehaviour b in all)
+					if (!b.started && b) { b.started = true; Call(b, "Start"); }
+				all = Behaviours();
+			}
 			if (Time.timeScale > 0f)
 				foreach (MonoBehaviour b in all) if (b.started && b) Call(b, "FixedUpdate");
 			foreach (MonoBehaviour b in all) if (b.started && b) Call(b, "Update");

@@ -89,7 +89,19 @@ namespace UnityEngine
 			T c = (T)Activator.CreateInstance(typeof(T), true);
 			c.owner = this;
 			components.Add(c);
+			if (c is MonoBehaviour) Serialized(c);
 			return c;
+		}
+
+		// as Unity's serializer leaves them: public strings "" and public arrays empty, never null
+		static void Serialized(Component c)
+		{
+			foreach (FieldInfo f in c.GetType().GetFields(BindingFlags.Instance | BindingFlags.Public))
+			{
+				if (f.GetValue(c) != null) continue;
+				if (f.FieldType == typeof(string)) f.SetValue(c, "");
+				else if (f.FieldType.IsArray) f.SetValue(c, Array.CreateInstance(f.FieldType.GetElementType(), 0));
+			}
 		}
 		public T GetComponent<T>() where T : Component { return GetComponent(typeof(T)) as T; }
 		public Component GetComponent(Type type)

@@ -58,6 +58,59 @@ public abstract class Host
 		return bg;
 	}
 
+	/// <summary>A level scene: bgPlane with its scripts, the HUD buttons, the camera with CameraMove, placeholders.</summary>
+	protected static ButtonsTouch Game(string level)
+	{
+		GameObject bg = Level(level, typeof(ButtonsTouch), typeof(GameSoundPlay), typeof(HelpLevelOn), typeof(NextLevel));
+		Camera.main.gameObject.AddComponent<CameraMove>();
+		Scenes.Button("PauseButton", 6, 2);
+		Scenes.Button("ReloadButton", 4.5f, 2);
+		ButtonsTouch buttons = bg.GetComponent<ButtonsTouch>();
+		buttons.menuButton.AddComponent<BoxCollider>();
+		buttons.helpButton.AddComponent<BoxCollider>();
+		new GameObject("HelpButtonImage").transform.parent = buttons.helpButton.transform;
+		foreach (string path in new[] { "Tutorial_R_D", "Tutorial_R_U", "LoadingWorldView", "LoadingWorldAnimation", "Empty", "SettingsQuestion", "SettingsQuestionCenter" })
+			Engine.Resource(path, Scenes.Blank(path));
+		return buttons;
+	}
+
+	/// <summary>A rocket prefab as the levels hold it: mesh, collider, fuse with SparcleFire, aim handle and its RocketFire child.</summary>
+	protected static GameObject RocketPrefab(string name)
+	{
+		GameObject rocket = Engine.Prefab(name);
+		rocket.tag = "Player";
+		rocket.AddComponent<MeshFilter>();
+		rocket.AddComponent<MeshRenderer>();
+		rocket.AddComponent<BoxCollider>();
+		RocketMove move = rocket.AddComponent<RocketMove>();
+		move.RocketSparcle = Scenes.Blank("RocketSparcle");
+		move.RocketSparcle.AddComponent<AudioSource>();
+		Fill(move.RocketSparcle.AddComponent<SparcleFire>());
+		move.RocketAim_A = Scenes.Blank("RocketAim_A");
+		move.RocketAim_A.AddComponent<BoxCollider>();
+		move.RocketAim_A.transform.localScale = new Vector3(3, 0.1f, 3);
+		move.explosionPNG = Scenes.Blank("explosionPNG");
+		move.explosionPNG.AddComponent<BoxCollider>();
+		move.RocketLightIskri = Scenes.Blank("RocketLightIskri");
+		move.RocketLightIskri.AddComponent<ParticleEmitter>();
+		move.RocketLightIskriStar = Scenes.Blank("RocketLightIskriStar");
+		move.RocketLightIskriStar.AddComponent<ParticleEmitter>();
+		Fill(move);
+		GameObject fire = new GameObject("RocketFire");
+		fire.AddComponent<ParticleEmitter>();
+		fire.AddComponent<RocketFireAnimation>();
+		fire.transform.parent = rocket.transform;
+		Engine.Resource("Empty", Scenes.Blank("Empty"));
+		return rocket;
+	}
+
+	protected static GameObject Rocket(string name, Vector3 at, float yaw = 0)
+	{
+		GameObject rocket = (GameObject)UnityEngine.Object.Instantiate(RocketPrefab(name), at, Quaternion.AngleAxis(yaw, Vector3.up));
+		rocket.name = name;
+		return rocket;
+	}
+
 	protected static void Press(Vector3 world) { Engine.MouseMove(Engine.ScreenPoint(world).x, Engine.ScreenPoint(world).y); Engine.MouseDown(); Run(1); }
 	protected static void MoveTo(Vector3 world, int frames = 1) { Engine.MouseMove(Engine.ScreenPoint(world).x, Engine.ScreenPoint(world).y); Run(frames); }
 	protected static void Release() { Engine.MouseUp(); Run(1); }

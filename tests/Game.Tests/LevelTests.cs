@@ -4,22 +4,6 @@ using Xunit;
 
 public class LevelTests : Host
 {
-	/// <summary>A level scene: bgPlane with its scripts, the HUD buttons, the camera with CameraMove, placeholders.</summary>
-	public static ButtonsTouch Game(string level)
-	{
-		GameObject bg = Level(level, typeof(ButtonsTouch), typeof(GameSoundPlay), typeof(HelpLevelOn), typeof(NextLevel));
-		Camera.main.gameObject.AddComponent<CameraMove>();
-		Scenes.Button("PauseButton", 6, 2);
-		Scenes.Button("ReloadButton", 4.5f, 2);
-		ButtonsTouch buttons = bg.GetComponent<ButtonsTouch>();
-		buttons.menuButton.AddComponent<BoxCollider>();
-		buttons.helpButton.AddComponent<BoxCollider>();
-		new GameObject("HelpButtonImage").transform.parent = buttons.helpButton.transform;
-		foreach (string path in new[] { "Tutorial_R_D", "Tutorial_R_U", "LoadingWorldView", "LoadingWorldAnimation", "Empty", "SettingsQuestion", "SettingsQuestionCenter" })
-			Engine.Resource(path, Scenes.Blank(path));
-		return buttons;
-	}
-
 	[Fact]
 	public void L1_HudIsPlacedForTheScreenWithLabelAndTimer()
 	{
@@ -155,6 +139,33 @@ public class LevelTests : Host
 		Run(1);
 		RunSeconds(4);
 		Assert.Equal(new[] { "LoseViewOn" }, bg.heard);
+	}
+
+	[Fact]
+	public void L8_HelpFlashesWhiteSetsTheSolutionAndPulsesTheMarker()
+	{
+		Launched();
+		Game("__world1-level2");
+		GameObject first = Rocket("RocketLaunched", new Vector3(4.841952f, 0, -1.615506f));
+		GameObject second = Rocket("RocketLaunched", new Vector3(-4.469964f, 0, 0.02643734f));
+		RunSeconds(7 * 60 + 1);
+		Click("HelpButton");
+		Run(3);
+		GameObject white = Find("helpWhiteScreen(Clone)");
+		Assert.True(white.renderer.material.color.a > 0);
+		Run(12);
+		Assert.Equal(280f, first.transform.eulerAngles.y, 2);
+		Assert.Equal(100f, second.transform.eulerAngles.y, 2);
+		Assert.True(HelpLevelOn.helpUse);
+		Run(10);
+		Assert.False(white);
+		GameObject marker = Find("underLight(Clone)");
+		Assert.Equal(new Vector3(-4.469964f, 1.5f, 0.02643734f), marker.transform.position);
+		RunSeconds(2);
+		Assert.True(marker);
+		RunSeconds(2);
+		Assert.False(marker);
+		NoErrors();
 	}
 
 	[Fact]
