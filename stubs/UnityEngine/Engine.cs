@@ -225,11 +225,19 @@ namespace UnityEngine
 			object mapped;
 			if (value is Material) return ((Material)value).Copy();
 			if (value is Object && map.TryGetValue(value, out mapped)) return mapped;
+			// serialized arrays and lists are copied, as Unity's clone copies them
 			Array array = value as Array;
-			if (array != null && typeof(Object).IsAssignableFrom(array.GetType().GetElementType()))
+			if (array != null)
 			{
 				Array copy = (Array)array.Clone();
 				for (int i = 0; i < copy.Length; i++) copy.SetValue(Remap(copy.GetValue(i), map), i);
+				return copy;
+			}
+			System.Collections.IList list = value as System.Collections.IList;
+			if (list != null && value.GetType().IsGenericType)
+			{
+				System.Collections.IList copy = (System.Collections.IList)Activator.CreateInstance(value.GetType());
+				foreach (object item in list) copy.Add(Remap(item, map));
 				return copy;
 			}
 			return value;
