@@ -30,7 +30,7 @@ namespace UnityEngine
 			scene.Clear(); pendingDestroy.Clear(); repeating.Clear(); log.Clear(); loads.Clear(); Errors.Clear();
 			Resources.assets.Clear();
 			if (!keepPrefs) PlayerPrefs.values.Clear();
-			Time.now = 0f; Time.timeScale = 1f;
+			Time.now = 0; Time.timeScale = 1f;
 			Input.down = Input.up = false; Input.touchList = new Touch[0]; Input.mousePosition = Vector3.zero;
 			Application.level = ""; Application.pendingLevel = null; Application.quitAsked = false;
 			Application.platform = RuntimePlatform.WindowsPlayer; Application.systemLanguage = SystemLanguage.English;
@@ -100,7 +100,7 @@ namespace UnityEngine
 				pendingDestroy.Clear();
 				foreach (Object o in now) DestroyNow(o);
 			}
-			Time.now += Time.deltaTime;
+			Time.now += 0.02 * Time.timeScale;
 			Input.down = Input.up = false;
 		}
 

@@ -53,9 +53,9 @@ namespace UnityEngine
 
 	public static class Time
 	{
-		internal static float now;
+		internal static double now;
 		public static float timeScale = 1f;
-		public static float time { get { return now; } }
+		public static float time { get { return (float)now; } }
 		public static float deltaTime { get { return 0.02f * timeScale; } }
 	}
 

@@ -166,7 +166,7 @@ public class MainOutroAnimation : MonoBehaviour {
 			}
 		}
 		// итоговое потухание экрана До Черного
-		if (endLoad && !loadOn) {
+		if (endLoad && !loadOn && !firstLoad) {
 			blackScreenAlphaDelta = Time.deltaTime * 2.0f;
 			if (blackScreenAlpha + blackScreenAlphaDelta <= 1.0f) {
 				blackScreenAlpha += blackScreenAlphaDelta;
