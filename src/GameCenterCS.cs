@@ -34,11 +34,13 @@ public class GameCenterCS : MonoBehaviour {
 	}
 	
 	void	OnBuyWorldHelp (float	worldNum) {
-		
+		if	(AppStore.Buy("WorldHelp"))	GameObject.Find("bgPlane").SendMessage("OnBuyWorldHelpOk", "_true");
+		else	GameObject.Find("bgPlane").SendMessage("OnBuyWorldHelpFalse", "_false");
 	}
 	
 	void	OnBuyWorldOpen (float	worldNum) {
-		
+		if	(AppStore.Buy("worldOpen" + worldNum))	GameObject.Find("bgPlane").SendMessage("OnBuyWorldOpenOk", "worldOpen" + worldNum);
+		else	GameObject.Find("bgPlane").SendMessage("OnBuyWorldHelpFalse", "_false");
 	}
 	
 	void	OnRateApp () {

@@ -19,6 +19,8 @@ public abstract class Host
 	{
 		Engine.Reset();
 		foreach (var s in statics) s.Key.SetValue(null, s.Value);
+		AppStore.Paid = false;
+		AppStore.Asked.Clear();
 	}
 
 	protected static GameObject Add(string name, params Type[] components) { return Scenes.Add(name, components); }
@@ -120,7 +122,7 @@ public abstract class Host
 	protected static string Text(GameObject go) { TextMesh t = go.GetComponent<TextMesh>(); return t ? t.text : null; }
 	protected static IEnumerable<GameObject> All() { return UnityEngine.Object.FindObjectsOfType(typeof(GameObject)).Cast<GameObject>(); }
 	protected static List<string> Played(GameObject go) { return Engine.Played(go.GetComponent<AudioSource>()); }
-	protected static void NoErrors() { Assert.Equal(new List<string>(), Engine.Errors); }
+	protected static void NoErrors() { Assert.True(Engine.Errors.Count == 0, string.Join("\n", Engine.Errors)); }
 }
 
 /// <summary>Hears the game's messages that a test's object would receive from the scripts.</summary>
