@@ -13,7 +13,7 @@ namespace UnityEngine
 		internal static List<GameObject> scene = new List<GameObject>();
 		internal static List<Object> pendingDestroy = new List<Object>();
 		internal static List<Repeat> repeating = new List<Repeat>();
-		internal static List<string> log = new List<string>(), loads = new List<string>();
+		internal static List<string> log = new List<string>(), loads = new List<string>(), errors = new List<string>();
 		static Dictionary<string, MethodInfo> methods = new Dictionary<string, MethodInfo>();
 
 		/// <summary>Builds the objects of a level; called by every level load with the level's name.</summary>
@@ -22,12 +22,13 @@ namespace UnityEngine
 		public static List<string> Log { get { return log; } }
 		/// <summary>Every level loaded, in order.</summary>
 		public static List<string> Loads { get { return loads; } }
-		public static List<string> Errors = new List<string>();
+		/// <summary>The exceptions the scripts threw, each logged as Unity logs it and the frame going on.</summary>
+		public static List<string> Errors { get { return errors; } }
 		public static bool QuitAsked { get { return Application.quitAsked; } }
 
 		public static void Reset(bool keepPrefs = false)
 		{
-			scene.Clear(); pendingDestroy.Clear(); repeating.Clear(); log.Clear(); loads.Clear(); Errors.Clear();
+			scene.Clear(); pendingDestroy.Clear(); repeating.Clear(); log.Clear(); loads.Clear(); errors.Clear();
 			Resources.assets.Clear();
 			if (!keepPrefs) PlayerPrefs.values.Clear();
 			Time.now = 0; Time.timeScale = 1f;
@@ -143,7 +144,7 @@ namespace UnityEngine
 			{
 				string line = e.InnerException.GetType().Name + ": " + e.InnerException.Message + " in " + target.GetType().Name + "." + m.Name
 					+ "\n" + e.InnerException.StackTrace;
-				Errors.Add(line);
+				errors.Add(line);
 				Debug.Log(line);
 			}
 		}
@@ -215,7 +216,9 @@ namespace UnityEngine
 					foreach (FieldInfo f in t.GetFields(BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.DeclaredOnly))
 					{
 						if (Array.IndexOf(bookkeeping, f.Name) >= 0) continue;
-						f.SetValue(pair.Value, Remap(f.GetValue(pair.Key), map));
+						object value = f.GetValue(pair.Key);
+						// a renderer's material is its own, as Unity's renderer.material is
+						f.SetValue(pair.Value, pair.Key is Renderer && value is Material ? ((Material)value).Copy() : Remap(value, map));
 					}
 			}
 		}
@@ -223,7 +226,6 @@ namespace UnityEngine
 		static object Remap(object value, Dictionary<object, object> map)
 		{
 			object mapped;
-			if (value is Material) return ((Material)value).Copy();
 			if (value is Object && map.TryGetValue(value, out mapped)) return mapped;
 			// serialized arrays and lists are copied, as Unity's clone copies them
 			Array array = value as Array;

@@ -24,7 +24,7 @@ namespace UnityEngine
 		public static void LoadLevel(string name)
 		{
 			pendingLevel = null;
-			foreach (GameObject go in Engine.scene.ToArray())
+			foreach (GameObject go in Engine.Live())
 				if (!go.transform.root.gameObject.keep) Engine.DestroyNow(go);
 			level = name;
 			Engine.loads.Add(name);
