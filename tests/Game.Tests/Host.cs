@@ -139,4 +139,5 @@ public class Listener : MonoBehaviour
 	void OnOutroBoom() { heard.Add("OnOutroBoom"); }
 	void WinViewOn() { heard.Add("WinViewOn"); }
 	void LoseViewOn() { heard.Add("LoseViewOn"); }
+	void OnChangeSysLangOk() { heard.Add("OnChangeSysLangOk"); }
 }

@@ -97,6 +97,29 @@ public class LevelTests : Host
 	}
 
 	[Fact]
+	public void L5_ABetterScoreIsANewRecordAndAWorseOneKeepsTheOld()
+	{
+		foreach (float old in new[] { 5000f, 20000f })
+		{
+			Engine.Reset();
+			Launched();
+			ButtonsTouch hud = Game("__world1-level3");
+			PlayerPrefs.SetFloat("__world1-level3Points", old);
+			PlayerPrefs.SetFloat("AllScorePoints", old);
+			Run(50);
+			BonusOn.bonusNum = 3;
+			hud.SendMessage("WinViewOn");
+			Run(300);
+			bool record = old < 1000 + 3000 + 7900;
+			Assert.Equal(record ? "levelNewRecord" : "levelWin", Played(hud.gameObject)[0]);
+			Assert.Equal(record ? 11900f : old, PlayerPrefs.GetFloat("AllScorePoints"));
+			Assert.Equal(record ? 11900f : old, PlayerPrefs.GetFloat("__world1-level3Points"));
+			Assert.Equal(record, Find("newRocord(Clone)") != null);
+			NoErrors();
+		}
+	}
+
+	[Fact]
 	public void L6_LoseShowsTheFailWindowAndSkipLoadsTheNextLevel()
 	{
 		Launched();

@@ -44,10 +44,11 @@ public class StartTests : Host
 
 		PlayerPrefs.SetString("systemLanguage", "Klingon");
 		Engine.SetLevel("__MainMenu");
-		GameObject texts = Add("texts", typeof(Localization));
+		GameObject texts = Add("texts", typeof(Localization), typeof(Listener));
 		Run(1);
 		Assert.StartsWith("Отпусти", PlayerPrefs.GetString("strTutorial01"));
 		texts.SendMessage("OnChangeSysLang");
 		Assert.Equal("PLAY", PlayerPrefs.GetString("strPlayGame"));
+		Assert.Equal(new[] { "OnChangeSysLangOk" }, texts.GetComponent<Listener>().heard);
 	}
 }
