@@ -101,7 +101,7 @@ public class CutsceneTests : Host
 	public void C3_AnEarlyClickEndsTheOutroOnceTheFadeInIsOver()
 	{
 		Launched();
-		MainOutroAnimation outro = Outro();
+		Outro();
 		Run(10);
 		Click(Vector3.zero);
 		Run(20);

@@ -113,6 +113,29 @@ public abstract class Host
 		return rocket;
 	}
 
+	/// <summary>The world or level chooser of a select scene (ScrollViewWorld), with touchable worlds and levels.</summary>
+	protected static ScrollViewWorld Worlds(string level)
+	{
+		GameObject world = Add(level == "__ChooseWorld" ? "WorldBG1" : "bgLevels", typeof(ScrollViewWorld), typeof(MeshRenderer), typeof(BoxCollider));
+		world.transform.localScale = new Vector3(6, 1, 6);
+		ScrollViewWorld chooser = Fill(world.GetComponent<ScrollViewWorld>());
+		chooser.WorldBG.AddComponent<BoxCollider>().transform.localScale = new Vector3(6, 1, 6);
+		chooser.levelClose.AddComponent<BoxCollider>().transform.localScale = new Vector3(2, 1, 2);
+		chooser.levelComplete.AddComponent<BoxCollider>().transform.localScale = new Vector3(2, 1, 2);
+		chooser.levelComplete.tag = "loadLevelOn";
+		foreach (string path in new[] { "LoadingWorldView", "LoadingWorldAnimation" }) Engine.Resource(path, Scenes.Blank(path));
+		return chooser;
+	}
+
+	/// <summary>A drag to the left over the chooser, released and left to snap to the next page.</summary>
+	protected static void SwipeLeft()
+	{
+		Press(Vector3.zero);
+		for (int i = 1; i <= 6; i++) MoveTo(new Vector3(-i * 0.5f, 0, 0));
+		Release();
+		Run(60);
+	}
+
 	protected static void Press(Vector3 world) { Engine.MouseMove(Engine.ScreenPoint(world).x, Engine.ScreenPoint(world).y); Engine.MouseDown(); Run(1); }
 	protected static void MoveTo(Vector3 world, int frames = 1) { Engine.MouseMove(Engine.ScreenPoint(world).x, Engine.ScreenPoint(world).y); Run(frames); }
 	protected static void Release() { Engine.MouseUp(); Run(1); }

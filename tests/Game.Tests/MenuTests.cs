@@ -116,14 +116,7 @@ public class MenuTests : Host
 	{
 		Engine.SetLevel(level);
 		Scenes.Camera();
-		GameObject world = Add(level == "__ChooseWorld" ? "WorldBG1" : "bgLevels", typeof(ScrollViewWorld), typeof(MeshRenderer), typeof(BoxCollider));
-		world.transform.localScale = new Vector3(6, 1, 6);
-		ScrollViewWorld chooser = Fill(world.GetComponent<ScrollViewWorld>());
-		chooser.WorldBG.AddComponent<BoxCollider>().transform.localScale = new Vector3(6, 1, 6);
-		chooser.levelClose.AddComponent<BoxCollider>().transform.localScale = new Vector3(2, 1, 2);
-		chooser.levelComplete.AddComponent<BoxCollider>().transform.localScale = new Vector3(2, 1, 2);
-		chooser.levelComplete.tag = "loadLevelOn";
-		foreach (string path in new[] { "LoadingWorldView", "LoadingWorldAnimation" }) Engine.Resource(path, Scenes.Blank(path));
+		ScrollViewWorld chooser = Worlds(level);
 		Run(1);
 		return chooser;
 	}
@@ -141,10 +134,7 @@ public class MenuTests : Host
 		Assert.Contains("COMING SOON", texts);
 		Assert.Contains("0 of 135", texts);
 
-		Press(Vector3.zero);
-		for (int i = 1; i <= 6; i++) MoveTo(new Vector3(-i * 0.5f, 0, 0));
-		Release();
-		Run(60);
+		SwipeLeft();
 		Assert.Equal(-7f, world.transform.position.x, 2);
 
 		Click(Find("WorldBG3").transform.position);

@@ -19,20 +19,14 @@ public class StoreTests : Host
 		Add("ChooseWorldText", typeof(TextMesh));
 		Add("BackWorldButton");
 		Add("bgPlane3");
-		GameObject world = Add("WorldBG1", typeof(ScrollViewWorld), typeof(MeshRenderer), typeof(BoxCollider));
-		world.transform.localScale = new Vector3(6, 1, 6);
-		Fill(world.GetComponent<ScrollViewWorld>()).WorldBG.AddComponent<BoxCollider>().transform.localScale = new Vector3(6, 1, 6);
+		Worlds("__ChooseWorld");
 		GameObject buy = Scenes.Blank("BuyButton");
 		buy.AddComponent<BoxCollider>();
 		Engine.Resource("BuyButton", buy);
-		foreach (string path in new[] { "SettingsQuestion", "SettingsQuestionCenter", "LoadingWorldView", "LoadingWorldAnimation" })
-			Engine.Resource(path, Scenes.Blank(path));
+		foreach (string path in new[] { "SettingsQuestion", "SettingsQuestionCenter" }) Engine.Resource(path, Scenes.Blank(path));
 		GameCenter();
 		Run(1);
-		Press(Vector3.zero);
-		for (int i = 1; i <= 6; i++) MoveTo(new Vector3(-i * 0.5f, 0, 0));
-		Release();
-		Run(60);
+		SwipeLeft();
 	}
 
 	[Fact]
