@@ -38,7 +38,7 @@ public static class Scenes
 
 	public static GameObject Camera()
 	{
-		GameObject cam = Add("Main Camera", typeof(Camera));
+		GameObject cam = Add("__Main Camera", typeof(Camera));
 		cam.tag = "MainCamera";
 		cam.transform.position = new Vector3(0, 20, 0);
 		cam.transform.eulerAngles = new Vector3(90, 0, 0);
@@ -51,7 +51,9 @@ public static class Scenes
 		{
 			Camera();
 			Add("bgPlane", typeof(StartUp)).transform.localScale = new Vector3(10, 1, 10);
-			Fill(Add("Music", typeof(GameMusicPlay), typeof(AudioSource)).GetComponent<GameMusicPlay>());
+			GameObject music = Add("Music", typeof(GameMusicPlay), typeof(AudioSource));
+			music.tag = "GameMusicTag";
+			Fill(music.GetComponent<GameMusicPlay>());
 		}
 		else if (level == "__LogoSelretor")
 		{

@@ -77,14 +77,8 @@ namespace UnityEngine
 
 		public static void Frame()
 		{
-			if (Application.pendingLevel != null) Application.LoadLevel(Application.pendingLevel);
-			List<MonoBehaviour> all = Behaviours();
-			for (int pass = 0; pass < 10 && all.Exists(b => !b.started); pass++)
-			{
-				foreach (MonoBehaviour b in all)
-					if (!b.started && b) { b.started = true; Call(b, "Start"); }
-				all = Behaviours();
-			}
+			if (Application.pendingLevel != null) { StartAll(); Application.LoadLevel(Application.pendingLevel); }
+			List<MonoBehaviour> all = StartAll();
 			if (Time.timeScale > 0f)
 				foreach (MonoBehaviour b in all) if (b.started && b) Call(b, "FixedUpdate");
 			foreach (MonoBehaviour b in all) if (b.started && b) Call(b, "Update");
@@ -103,6 +97,19 @@ namespace UnityEngine
 			}
 			Time.now += 0.02 * Time.timeScale;
 			Input.down = Input.up = false;
+		}
+
+		/// <summary>Start, once, for the behaviours not yet started (and those their Start makes); the behaviours after it.</summary>
+		static List<MonoBehaviour> StartAll()
+		{
+			List<MonoBehaviour> all = Behaviours();
+			for (int pass = 0; pass < 10 && all.Exists(b => !b.started); pass++)
+			{
+				foreach (MonoBehaviour b in all)
+					if (!b.started && b) { b.started = true; Call(b, "Start"); }
+				all = Behaviours();
+			}
+			return all;
 		}
 
 		internal static IEnumerable<GameObject> Live()

@@ -13,16 +13,23 @@ public class CutsceneTests : Host
 		return asset;
 	}
 
-	[Fact]
-	public void C1_IntroPansShowsItsPicturesInTurnThenLoadsTheFirstLevel()
+	/// <summary>The __MainIntro scene: the camera, the intro's pictures and bgPlane with MainIntroAnimation.</summary>
+	static MainIntroAnimation Intro()
 	{
-		Texts();
 		Engine.SetLevel("__MainIntro");
 		Scenes.Camera();
 		GameObject intro = Add("intro");
 		foreach (string part in new[] { "crane", "man", "bg", "sky", "et", "factory" })
 			Add(part, typeof(MeshRenderer)).transform.parent = intro.transform;
-		Fill(Add("bgPlane", typeof(AudioSource), typeof(MainIntroAnimation)).GetComponent<MainIntroAnimation>()).door = null;
+		return Fill(Add("bgPlane", typeof(AudioSource), typeof(MainIntroAnimation)).GetComponent<MainIntroAnimation>());
+	}
+
+	[Fact]
+	public void C1_IntroPansShowsItsPicturesInTurnThenLoadsTheFirstLevel()
+	{
+		Texts();
+		Intro().door = null;
+		GameObject intro = Find("intro");
 		Animated("intro2"); Animated("Intro4");
 		Engine.Resource("Intro3", Scenes.Blank("Intro3")); Engine.Resource("Intro3Black", Scenes.Blank("Intro3Black"));
 		Run(1);
@@ -45,17 +52,6 @@ public class CutsceneTests : Host
 		Assert.Equal("__world1-level1", Application.loadedLevelName);
 		Assert.InRange(Time.time, 14f, 18f);
 		NoErrors();
-
-		Engine.SetLevel("__MainIntro");
-		Scenes.Camera();
-		intro = Add("intro");
-		foreach (string part in new[] { "crane", "man", "bg", "sky", "et", "factory" })
-			Add(part, typeof(MeshRenderer)).transform.parent = intro.transform;
-		Fill(Add("bgPlane", typeof(AudioSource), typeof(MainIntroAnimation)).GetComponent<MainIntroAnimation>());
-		Run(10);
-		Click(Vector3.zero);
-		Run(1);
-		Assert.Equal(new[] { "__world1-level1", "__world1-level1" }, Engine.Loads);
 	}
 
 	[Fact]
@@ -147,6 +143,33 @@ public class CutsceneTests : Host
 		Assert.True(drop);
 		Run(1);
 		Assert.False(drop);
+	}
+
+	[Fact]
+	public void C6_TheOverlayOfASkippedIntroIsKeptThroughTheLoadItsSparkRunsAndItIsRemovedOnceLoaded()
+	{
+		Texts();
+		MainIntroAnimation intro = Intro();
+		intro.LoadingNewBg = Engine.Prefab("LoadingNewBg");
+		intro.LoadingNewBg.tag = "loadingAnimation";
+		Fill(intro.LoadingNewBg.AddComponent<LoadingAnimation>());
+		Run(10);
+		Click(Vector3.zero);
+		Assert.Equal(new[] { "__world1-level1" }, Engine.Loads);
+		GameObject overlay = Find("LoadingNewBg(Clone)");
+		Assert.True(overlay);
+		LoadingAnimation anim = overlay.GetComponent<LoadingAnimation>();
+		Assert.Equal("Loading", Text(anim.LoadingNewTextGO));
+		Assert.Equal("Launch and blow up everything !", Text(anim.LoadingMainTextGO));
+		GameObject spark = anim.LoadingNewSparcleGO;
+		float x = spark.transform.position.x;
+		Run(5);
+		Assert.True(spark.transform.position.x > x);
+		Run(25);
+		Assert.False(overlay);
+		Assert.False(spark);
+		Assert.Empty(GameObject.FindGameObjectsWithTag("loadingViewGO"));
+		NoErrors();
 	}
 
 	[Fact]

@@ -92,27 +92,6 @@ public class ServiceTests : Host
 	}
 
 	[Fact]
-	public void C6_LoadingOverlayIsKeptThroughTheLoadAndRemovedOnceLoaded()
-	{
-		Launched();
-		GameObject loading = Add("Loading", typeof(LoadingAnimation));
-		LoadingAnimation anim = Fill(loading.GetComponent<LoadingAnimation>());
-		Run(1);
-		GameObject spark = anim.LoadingNewSparcleGO;
-		Application.LoadLevelAsync("__ChooseWorld");
-		Run(3);
-		Assert.Equal("__ChooseWorld", Application.loadedLevelName);
-		Assert.True(loading);
-		Assert.Equal("Loading", Text(anim.LoadingNewTextGO));
-		Assert.True(spark.renderer.material.GetTextureOffset("_MainTex").x > 0);
-		Run(25);
-		Assert.False(loading);
-		Assert.False(spark);
-		Assert.Empty(GameObject.FindGameObjectsWithTag("loadingViewGO"));
-		NoErrors();
-	}
-
-	[Fact]
 	public void C7_SpinnerStepsThroughItsSpriteSheet()
 	{
 		GameObject spinner = Add("Wait", typeof(MeshRenderer), typeof(WaitAnimation));
