@@ -733,7 +733,7 @@ public class ButtonsTouch : MonoBehaviour {
 				}
 				//--------
 				if (!levelStrDestr){
-					if ((levelTimeFloat-startTimeDelta) > 4.5f){
+					if ((Time.time-startTimeDelta) > 4.5f){
 						Destroy(levelString);
 						levelStrDestr = true;
 					}
@@ -1136,7 +1136,7 @@ public class ButtonsTouch : MonoBehaviour {
 		int TimeScorePointMax = 8000;
 		//--------------Score.Start
 		int TimeScorePoint = 0;
-		if ((Time.time-startTimeDelta) <= CnangeStartTimeOne){
+		if ((levelTimeFloat-startTimeDelta) <= CnangeStartTimeOne){
 			TimeScorePoint = (int)(TimeScorePointMax - 
 				(levelTimeFloat-startTimeDelta)*100f);
 		} else{

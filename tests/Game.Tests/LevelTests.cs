@@ -26,18 +26,28 @@ public class LevelTests : Host
 		Launched();
 		ButtonsTouch hud = Game("__world1-level3");
 		Run(1);
-		GameObject label = hud.levelString;
 		RunSeconds(65);
 		Assert.Equal("01:05", Text(hud.levelTime));
-		Assert.False(label);
 		Assert.NotNull(Find("HelpButtonWait"));
 		RunSeconds(7 * 60 - 65 + 1);
 		Assert.Null(Find("HelpButtonWait"));
 		Assert.NotNull(Find("HelpButton"));
+		NoErrors();
+
+		// A launch at 2 s freezes the timer; the label still goes 4.5 s after the level starts.
+		Engine.Reset();
+		Launched();
+		hud = Game("__world1-level2");
+		Run(1);
+		GameObject label = hud.levelString;
+		RunSeconds(2);
 		RocketMove.firstLaunchOn = true;
-		string frozen = Text(hud.levelTime);
-		RunSeconds(3);
-		Assert.Equal(frozen, Text(hud.levelTime));
+		RunSeconds(2.4f);
+		Assert.True(label);
+		RunSeconds(0.2f);
+		Assert.False(label);
+		RunSeconds(2);
+		Assert.Equal("00:02", Text(hud.levelTime));
 		NoErrors();
 	}
 
@@ -81,14 +91,16 @@ public class LevelTests : Host
 		Launched();
 		ButtonsTouch hud = Game("__world1-level3");
 		PlayerPrefs.SetInt("__world1-level3", 2);
-		Run(50);
+		RunSeconds(57);
 		BonusOn.bonusNum = 2;
-		hud.SendMessage("WinViewOn");
+		RocketMove.firstLaunchOn = true;
+		RunSeconds(4);
 		Assert.Equal(4, PlayerPrefs.GetInt("__world1-level3"));
 		Assert.Equal(2, PlayerPrefs.GetInt("__world1-level4"));
 		Assert.Equal(2, PlayerPrefs.GetInt("worldStars1"));
 		Assert.Equal(2, PlayerPrefs.GetInt("allStars"));
-		Assert.Equal(1000 + 2000 + 7900, PlayerPrefs.GetFloat("AllScorePoints"));
+		// Launched at 57 s, won by NextLevel after 60 s: the time points of a 57 s launch, 8000 - 57 * 100.
+		Assert.Equal(1000 + 2000 + 2300, PlayerPrefs.GetFloat("AllScorePoints"));
 		Assert.Equal(new[] { "levelWin" }, Played(hud.gameObject));
 		Assert.NotNull(Find("MenuNextLevelButton"));
 		Run(200);
