@@ -56,7 +56,7 @@ public class KrutilkoFireAnimation : MonoBehaviour {
 		if(animEndFire == false){
 			renderer.material.SetTextureOffset ("_MainTex", offset);
 		}else{
-			renderer.material.SetTextureOffset ("_MainTex", new Vector2(1-offset.x, 1-offset.y));
+			renderer.material.SetTextureOffset ("_MainTex", new Vector2(1-size.x-offset.x, 1-size.y-offset.y));
 			if(index == uvAnimationTileX*uvAnimationTileY-1)
 			{
 				Destroy(gameObject);
@@ -98,7 +98,7 @@ public class KrutilkoFireAnimation : MonoBehaviour {
 		startTimeDelta = Time.time;
 		AnimationStep();
 		renderer.material.SetTextureScale ("_MainTex", size);
-		renderer.material.SetTextureOffset("_MainTex", new Vector2(1-offset.x, 1-offset.y));
+		renderer.material.SetTextureOffset("_MainTex", new Vector2(1-size.x-offset.x, 1-size.y-offset.y));
 		
 		
 	}

@@ -445,6 +445,7 @@ public class FireMove : MonoBehaviour
 					
 					if(Physics.Raycast(ray, out hit, 100))
 					{
+						CompName = hit.collider.name;
 						if(hit.collider.name == "Zippo" || hit.collider.name == "ZippoAnimated")
 						{
 							if(hit.collider.transform.position == base.transform.position)

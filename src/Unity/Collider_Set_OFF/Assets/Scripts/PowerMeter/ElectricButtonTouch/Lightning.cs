@@ -222,6 +222,8 @@ public class LightingOn : MonoBehaviour {
 						} else {
 							audio.volume = 0;
 						}
+						ShadowGO1.renderer.enabled = false;
+						ShadowGO2.renderer.enabled = false;
 					}
 					AnimationStep();
 					LightingBoomGO.renderer.material.SetTextureOffset("_MainTex", offset); //Заливаем UV-анимацию
