@@ -33,7 +33,7 @@ public partial class HelpLevelOn : MonoBehaviour {
 									}
 								}
 							}else
-							if(rocket.name == "Prism"){
+							if(rocket.name == "Prism" && objType[obj] == "Prism"){
 								rocket.transform.position = new Vector3(objPosX[obj], rocket.transform.position.y, objPosZ[obj]);
 								rocket.transform.localEulerAngles = new Vector3(rocket.transform.localEulerAngles.x, objAngle[obj], rocket.transform.localEulerAngles.z);
 							}

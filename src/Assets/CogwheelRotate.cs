@@ -37,7 +37,7 @@ public class CogwheelRotate : MonoBehaviour {
         NewCoord = transform.position;
     }
 
-    void FixedUpdate() {
+    void Update() {
         
         if (RotateAngle != transform.parent.eulerAngles.y) {
             RotateAngle = transform.parent.eulerAngles.y;

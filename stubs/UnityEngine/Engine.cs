@@ -75,11 +75,12 @@ namespace UnityEngine
 		public static int Bursts(ParticleEmitter emitter) { return emitter.bursts; }
 		public static int Plays(Animation animation) { return animation.plays; }
 
-		public static void Frame()
+		/// <summary>One frame, with FixedUpdate run fixedSteps times: Unity runs it on its own step, none or several times a frame.</summary>
+		public static void Frame(int fixedSteps = 1)
 		{
 			if (Application.pendingLevel != null) { StartAll(); Application.LoadLevel(Application.pendingLevel); }
 			List<MonoBehaviour> all = StartAll();
-			if (Time.timeScale > 0f)
+			for (int step = 0; step < fixedSteps && Time.timeScale > 0f; step++)
 				foreach (MonoBehaviour b in all) if (b.started && b) Call(b, "FixedUpdate");
 			foreach (MonoBehaviour b in all) if (b.started && b) Call(b, "Update");
 			foreach (Repeat r in repeating.ToArray())

@@ -107,16 +107,21 @@ public class CutsceneTests : Host
 		Assert.Equal("On", PlayerPrefs.GetString("outroViewCredits"));
 	}
 
-	[Fact]
-	public void C4_LiteOutroScrollsFollowsADragAndShowsTheCharacterOnce()
+	static GameObject LiteOutro()
 	{
 		Texts();
 		Scenes.Camera();
 		foreach (string path in new[] { "Tutorial_R_O", "Tutorial_R_D" }) Engine.Resource(path, Scenes.Blank(path));
 		GameObject screen = Add("outroScreen", typeof(MainOutroLiteAnimation));
 		screen.transform.position = new Vector3(-67, 0, 0);
-		GameObject bg = Add("bgSettingsMenu", typeof(BoxCollider));
-		bg.transform.localScale = new Vector3(20, 1, 20);
+		Add("bgSettingsMenu", typeof(BoxCollider)).transform.localScale = new Vector3(20, 1, 20);
+		return screen;
+	}
+
+	[Fact]
+	public void C4_LiteOutroScrollsFollowsADragAndShowsTheCharacterOnce()
+	{
+		GameObject screen = LiteOutro();
 		Run(3);
 		float x = screen.transform.position.x;
 		Run(1);
@@ -129,6 +134,38 @@ public class CutsceneTests : Host
 		MoveTo(new Vector3(2, 0, 0), 60);
 		Assert.InRange(screen.transform.position.x, x + 1.9f, x + 2);
 		Release();
+		// a press and a release in frames with no fixed step: the screen follows the drag, then scrolls by itself again
+		Engine.MouseDown();
+		Engine.Frame(0);
+		x = screen.transform.position.x;
+		MoveTo(new Vector3(4, 0, 0), 60);
+		Assert.InRange(screen.transform.position.x, x + 1.9f, x + 2);
+		Engine.MouseUp();
+		Engine.Frame(0);
+		x = screen.transform.position.x;
+		Run(10);
+		Assert.Equal(x - 0.3f, screen.transform.position.x, 3);
+	}
+
+	[Fact]
+	public void C4_LiteOutroFollowsATouchThatBeginsAndEndsBetweenFixedSteps()
+	{
+		GameObject screen = LiteOutro();
+		PlayerPrefs.SetString("multiTouchOn", "On");
+		Run(1);
+		Vector3 at = Engine.ScreenPoint(Vector3.zero), to = Engine.ScreenPoint(new Vector3(2, 0, 0));
+		Engine.Touches(new Touch { fingerId = 3, phase = TouchPhase.Began, position = new Vector2(at.x, at.y) });
+		Engine.Frame(0);
+		float x = screen.transform.position.x;
+		Engine.Touches(new Touch { fingerId = 3, phase = TouchPhase.Moved, position = new Vector2(to.x, to.y) });
+		Run(60);
+		Assert.InRange(screen.transform.position.x, x + 1.9f, x + 2);
+		Engine.Touches(new Touch { fingerId = 3, phase = TouchPhase.Ended, position = new Vector2(to.x, to.y) });
+		Engine.Frame(0);
+		Engine.Touches();
+		x = screen.transform.position.x;
+		Run(10);
+		Assert.Equal(x - 0.3f, screen.transform.position.x, 3);
 	}
 
 	[Fact]

@@ -204,6 +204,21 @@ public class LevelTests : Host
 	}
 
 	[Fact]
+	public void L8_HelpLeavesAPrismThatItsListDoesNotName()
+	{
+		Launched();
+		Game("__world1-level26");
+		GameObject prism = Add("Prism");
+		prism.transform.position = new Vector3(3, 0, 3);
+		prism.transform.eulerAngles = new Vector3(0, 30, 0);
+		RunSeconds(7 * 60 + 1);
+		Click("HelpButton");
+		Run(25);
+		Assert.Equal(new Vector3(3, 0, 3), prism.transform.position);
+		Assert.Equal(30f, prism.transform.eulerAngles.y, 2);
+	}
+
+	[Fact]
 	public void L9_TutorialSlidesInFadesHintsInAndLeavesAfterTheFirstLaunch()
 	{
 		Launched();

@@ -31,6 +31,8 @@ public class ObjectTests : Host
 		RocketMove.firstLaunchOn = true;
 		bomb.SendMessage("OnTriggerEnter", rocket.GetComponent<BoxCollider>());
 		Assert.Equal(new[] { "OnDamage" }, rocket.heard);
+		GameObject radius = Find("explosionRadius(Clone)");
+		Assert.True(radius);
 		bomb.SendMessage("OnBomb");
 		Assert.Null(Find("explosionPNG(Clone)"));
 		Run(1);
@@ -38,6 +40,7 @@ public class ObjectTests : Host
 		Assert.Equal(1f, boom.transform.position.y);
 		Assert.Equal(2f, boom.transform.position.x, 2);
 		Assert.False(bomb);
+		Assert.False(radius);
 		NoErrors();
 	}
 

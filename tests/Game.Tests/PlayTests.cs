@@ -272,6 +272,14 @@ public class PlayTests : Host
 		Assert.Equal(270f, Yaw(wheel), 2);
 		Assert.Equal(0f, handle.transform.position.x, 3);
 		Assert.Equal(2f, handle.transform.position.z, 3);
+		// a press and a release in frames with no fixed step are seen all the same
+		Engine.MouseDown();
+		Engine.Frame(0);
+		MoveTo(new Vector3(-2, 0, 0), 2);
+		Engine.MouseUp();
+		Engine.Frame(0);
+		MoveTo(new Vector3(0, 0, -2), 2);
+		Assert.Equal(180f, Yaw(wheel), 2);
 	}
 
 	[Fact]

@@ -212,6 +212,7 @@ public class BombExplosion : MonoBehaviour {
 			currentGO.transform.localScale = currentGO.transform.localScale * 3.0f;
 			currentGO.transform.eulerAngles = currentGO.transform.eulerAngles + new Vector3(0,(int)(Time.time*10000%360),0);
 			
+			Destroy (explosionRadiusGO);
 			Destroy (gameObject);
 		}
 	}

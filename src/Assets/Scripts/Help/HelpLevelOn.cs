@@ -249,7 +249,7 @@ public partial class HelpLevelOn : MonoBehaviour {
             //Уровень 26
             if (Application.loadedLevelName == "__world1-level26")
             {
-                objNumAll = 4; OnSetObjMassLenght();
+                objNumAll = 1; OnSetObjMassLenght();
                 objNumCurrent = 0; objType[objNumCurrent] = "Rocket"; objPosX[objNumCurrent] = -4.913325f; objPosZ[objNumCurrent] = -2f; objAngle[objNumCurrent] = 90f; objLightOn[objNumCurrent] = 1.0f;
             }
             else 
@@ -904,7 +904,7 @@ public partial class HelpLevelOn : MonoBehaviour {
             //Уровень 41
             if(Application.loadedLevelName == "__world2-level41")
             {
-                objNumAll = 5; OnSetObjMassLenght();
+                objNumAll = 4; OnSetObjMassLenght();
                 objNumCurrent = 0; objType[objNumCurrent] = "Rail-3-A-2"; objAngle[objNumCurrent] = 270f; objRailPos[objNumCurrent] = 0.5f; objLightOn[objNumCurrent] = 0f;
                 objNumCurrent++; objType[objNumCurrent] = "Rail-2-R-1"; objPosX[objNumCurrent] = 2.8f; objPosZ[objNumCurrent] = -1.8f; objAngle[objNumCurrent] = 270f; objRailPos[objNumCurrent] = 1.8f; objLightOn[objNumCurrent] = 0f;
                 objNumCurrent++; objType[objNumCurrent] = "Rail-1-R-1"; objPosX[objNumCurrent] = 0.8f; objPosZ[objNumCurrent] = -5.3f; objAngle[objNumCurrent] = 90f; objRailPos[objNumCurrent] = 0.5f; objLightOn[objNumCurrent] = 0f;

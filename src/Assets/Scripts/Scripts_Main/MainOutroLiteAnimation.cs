@@ -62,7 +62,7 @@ public class MainOutroLiteAnimation : MonoBehaviour {
 		manGO = null;
 	}
 	
-	void FixedUpdate () {
+	void Update () {
 		if (manSendMessage) {
 			if (transform.position.x < (posMinX + 15.0f) &&
 			    transform.position.x > (posMinX + 10.0f)) {
