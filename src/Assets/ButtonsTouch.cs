@@ -1,4 +1,3 @@
-using System.Runtime.CompilerServices;
 using UnityEngine;
 
 public class ButtonsTouch : MonoBehaviour {
@@ -2110,7 +2109,7 @@ public class ButtonsTouch : MonoBehaviour {
 		float var_y = 1.5f;
 		float var_z = -5.3f;
 		//-------------
-		GameObject levelHelpTextPrefub = (GameObject)helpText;
+		GameObject levelHelpTextPrefub = helpText;
 		int i = 0;
 		int j = 6;
 		//--
@@ -2190,7 +2189,7 @@ public class ButtonsTouch : MonoBehaviour {
 		float var_y = 1.5f;
 		float var_z = -5.3f;
 		//-------------
-		GameObject levelHelpTextPrefub = (GameObject)helpText;
+		GameObject levelHelpTextPrefub = helpText;
 		int i = 0;
 		int j = 6;
 		//-------------
@@ -2268,7 +2267,7 @@ public class ButtonsTouch : MonoBehaviour {
 		float var_y = 1.5f;
 		float var_z = -5.3f;
 		//-------------
-		GameObject levelHelpTextPrefub = (GameObject)helpText;
+		GameObject levelHelpTextPrefub = helpText;
 		int i = 0;
 		int j = 3;
 		//-------------
@@ -2311,7 +2310,7 @@ public class ButtonsTouch : MonoBehaviour {
 		float var_y = 1.5f;
 		float var_z = -1.3f;
 		//-------------
-		GameObject levelHelpTextPrefub = (GameObject)helpText;
+		GameObject levelHelpTextPrefub = helpText;
 		int i = 0;
 		int j = 1;
 		//--

@@ -115,7 +115,7 @@ public class BombExplosion : MonoBehaviour {
 		
 		startLocalScale = transform.localScale;
 		
-		((Transform)transform).renderer.enabled = false;
+		transform.renderer.enabled = false;
 		
 		BombMeshGO = Instantiate(BombMesh, transform.position, new Quaternion(0,180,0,0)) as GameObject;
 		BombMeshGO.transform.localScale = new Vector3(1.8f, 0.1f, 2.2f);

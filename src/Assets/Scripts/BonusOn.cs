@@ -25,8 +25,8 @@ public class BonusOn : MonoBehaviour {
 	public bool dir;
 	
 	void Start () {
-		deviceRatio = (float)PlayerPrefs.GetFloat("DeviceResolutionRatio");
-		sizeZ = (float)PlayerPrefs.GetFloat("DeviceResolutionSizeZ");
+		deviceRatio = PlayerPrefs.GetFloat("DeviceResolutionRatio");
+		sizeZ = PlayerPrefs.GetFloat("DeviceResolutionSizeZ");
 		
 		if (deviceRatio == 0 || sizeZ == 0)
 		{

@@ -518,9 +518,7 @@ public class RailObjectMove : MonoBehaviour
 
         Vector2 smsPack = new Vector2(length, rotateDirectionFloat);
 
-        var objectsList = objects;
-
-        foreach (GameObject objectOne in objectsList)
+        foreach (GameObject objectOne in objects)
         {
             if(objectOne.name == name && objectOne.transform.position != transform.position){
                 objectOne.SendMessage("OnRailSync", smsPack);
@@ -709,11 +707,11 @@ public class RailObjectMove : MonoBehaviour
 
         compName = name;
         
-        if ((bool)RailAudioGO)
+        if (RailAudioGO)
         {
             Destroy(RailAudioGO.gameObject);
         }
-        if ((bool)RailAudio && PlayerPrefs.GetString("sound") == "On")
+        if (RailAudio && PlayerPrefs.GetString("sound") == "On")
         {
             RailAudioGO = Instantiate(RailAudio,
                 transform.position, new Quaternion(0, 0, 0, 0)) as GameObject;
@@ -749,7 +747,7 @@ public class RailObjectMove : MonoBehaviour
         bcRail.size = bcRailSlale;
         obj.layer = 0;
 
-        if ((bool)RailAudioGO)
+        if (RailAudioGO)
         {
             Destroy(RailAudioGO.gameObject);
         }

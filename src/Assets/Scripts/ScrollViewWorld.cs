@@ -225,22 +225,22 @@ public class ScrollViewWorld : MonoBehaviour {
 				//Выключать WorldBG при истолизации модели WorldBGNew	
 				renderer.enabled = false;
 				
-				WorldBGNewGO = Instantiate(WorldBGNew, new Vector3(0f, (float)transform.position.y, -2.05f), transform.rotation) as GameObject;
-				WorldBGNewGO.transform.localScale = new Vector3((float)WorldBGNewGO.transform.localScale.x * scaleCoef * 1.02f, (float)WorldBGNewGO.transform.localScale.y, (float)WorldBGNewGO.transform.localScale.z * scaleCoef);
+				WorldBGNewGO = Instantiate(WorldBGNew, new Vector3(0f, transform.position.y, -2.05f), transform.rotation) as GameObject;
+				WorldBGNewGO.transform.localScale = new Vector3(WorldBGNewGO.transform.localScale.x * scaleCoef * 1.02f, WorldBGNewGO.transform.localScale.y, WorldBGNewGO.transform.localScale.z * scaleCoef);
 				WorldBGNewGO.transform.localScale *= 1.32f;
 				WorldBGNewGO.transform.parent = transform;
 				
 				
 				for(k=1; k<levelCount; k++){
 
-					currentGO = Instantiate(WorldBG, new Vector3((float)k * worldDistance, (float)transform.position.y, (float)transform.position.z), transform.rotation) as GameObject;
+					currentGO = Instantiate(WorldBG, new Vector3(k * worldDistance, transform.position.y, transform.position.z), transform.rotation) as GameObject;
 					currentGO.name = "WorldBG" + (k+1).ToString();
-					currentGO.transform.localScale = new Vector3((float)currentGO.transform.localScale.x * scaleCoef, (float)currentGO.transform.localScale.y, (float)currentGO.transform.localScale.z * scaleCoef);
+					currentGO.transform.localScale = new Vector3(currentGO.transform.localScale.x * scaleCoef, currentGO.transform.localScale.y, currentGO.transform.localScale.z * scaleCoef);
 					currentGO.transform.parent = transform;
 					currentGO.renderer.enabled = false;
 					
-					WorldBGNewGO = Instantiate(WorldBGNew, new Vector3((float)k * worldDistance, (float)transform.position.y, -2.05f), transform.rotation) as GameObject;
-					WorldBGNewGO.transform.localScale = new Vector3((float)WorldBGNewGO.transform.localScale.x * scaleCoef * 1.02f, (float)WorldBGNewGO.transform.localScale.y, (float)WorldBGNewGO.transform.localScale.z * scaleCoef);
+					WorldBGNewGO = Instantiate(WorldBGNew, new Vector3(k * worldDistance, transform.position.y, -2.05f), transform.rotation) as GameObject;
+					WorldBGNewGO.transform.localScale = new Vector3(WorldBGNewGO.transform.localScale.x * scaleCoef * 1.02f, WorldBGNewGO.transform.localScale.y, WorldBGNewGO.transform.localScale.z * scaleCoef);
 					WorldBGNewGO.transform.localScale *= 1.32f;
 					WorldBGNewGO.transform.parent = transform;
 					
@@ -337,7 +337,7 @@ public class ScrollViewWorld : MonoBehaviour {
 							
 							currentGO = Instantiate(WorldLock, new Vector3(k * worldDistance, 0.25f, -2.4f), transform.rotation) as GameObject;
 							currentGO.transform.localScale = new Vector3(1.75f, currentGO.transform.localScale.y, 1.0f);
-							currentGO.transform.localScale *= (float)3.5f;
+							currentGO.transform.localScale *= 3.5f;
 							currentGO.transform.parent = transform;
 							
 							currentGO = Instantiate(levelNumber, new Vector3(k*worldDistance, 0.3f, 0.35f), transform.rotation) as GameObject;
