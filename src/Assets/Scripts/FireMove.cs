@@ -106,12 +106,12 @@ public class FireMove : MonoBehaviour
 		zippoStopMoveStatic = true;
 		zippoStopMove = true;
 		StartPosZippo = new Vector3(-(sizeZ*deviceRatio/2 - 1.2f),1.1f,-5.173817f);
-		base.transform.position = StartPosZippo;
+		transform.position = StartPosZippo;
 		
-		shadowGO = Instantiate(shadow, base.transform.position+new Vector3(0.08f, -0.1f, 0), base.transform.rotation) as GameObject;
+		shadowGO = Instantiate(shadow, transform.position+new Vector3(0.08f, -0.1f, 0), transform.rotation) as GameObject;
 		shadowGO.transform.localScale = new Vector3(shadowGO.transform.localScale.x*1.45f, shadowGO.transform.localScale.y,
 													shadowGO.transform.localScale.z*1.5f);
-		shadowGO.transform.parent = base.transform;
+		shadowGO.transform.parent = transform;
 		shadowLocalScale = shadowGO.transform.localScale;
 		
 		shadowGO.renderer.material.SetTextureScale("_MainTex", new Vector2(1/shadowFrameMax, 1));
@@ -119,7 +119,7 @@ public class FireMove : MonoBehaviour
 		shadowStartPos = shadowGO.transform.localPosition;
 		shadowMovePos = shadowStartPos + new Vector3(-0.1f,0,0.17f);
 		
-		startLocalScale = base.transform.localScale;
+		startLocalScale = transform.localScale;
 		
 		zippoTexture = renderer.material.mainTexture;
 		renderer.material.mainTexture = zippoPushTexture;
@@ -127,7 +127,7 @@ public class FireMove : MonoBehaviour
 		renderer.material.SetTextureScale("_MainTex", new Vector2(1/5f, 0.5f));
 		renderer.material.SetTextureOffset("_MainTex", new Vector2(0,0.5f));
 		
-		fireGO = Instantiate(fire, new Vector3(0,100,0), base.transform.rotation) as GameObject;
+		fireGO = Instantiate(fire, new Vector3(0,100,0), transform.rotation) as GameObject;
 		fireOn = true;
 	}
 	
@@ -135,7 +135,7 @@ public class FireMove : MonoBehaviour
 	{
 		if(returnZippo == true)
 		{
-			base.transform.position = StartPosZippo;
+			transform.position = StartPosZippo;
 			returnZippo = false;
 		}
 		if(lockZippo == false)
@@ -193,9 +193,9 @@ public class FireMove : MonoBehaviour
 					{
 						ray = Camera.main.ScreenPointToRay(touch.position);
 						NewCoord = ray.GetPoint(distance);
-						base.transform.position = new Vector3(base.transform.position.x + (NewCoord.x-OldCoord.x), 
-															  base.transform.position.y,
-															  base.transform.position.z + (NewCoord.z-OldCoord.z));
+						transform.position = new Vector3(transform.position.x + (NewCoord.x-OldCoord.x), 
+														 transform.position.y,
+														 transform.position.z + (NewCoord.z-OldCoord.z));
 						
 						OldCoord = NewCoord;
 					}
@@ -205,9 +205,9 @@ public class FireMove : MonoBehaviour
 			{
 				ray = Camera.main.ScreenPointToRay(Input.mousePosition);
 				NewCoord = ray.GetPoint(distance);
-				base.transform.position = new Vector3(base.transform.position.x + (NewCoord.x-OldCoord.x), 
-													  base.transform.position.y,
-													  base.transform.position.z + (NewCoord.z-OldCoord.z));
+				transform.position = new Vector3(transform.position.x + (NewCoord.x-OldCoord.x), 
+												 transform.position.y,
+												 transform.position.z + (NewCoord.z-OldCoord.z));
 				
 				OldCoord = NewCoord;
 			}
@@ -255,7 +255,7 @@ public class FireMove : MonoBehaviour
 							}
 							if(curFrame == 1)
 							{
-								base.transform.position = StartPosZippo;
+								transform.position = StartPosZippo;
 							}
 							curFrame--;
 							
@@ -295,8 +295,8 @@ public class FireMove : MonoBehaviour
 					else if(upCounter >= 1 && upCounter <= 4)
 					{
 						fireGO.transform.position = fireGO.transform.position - 
-													new Vector3(base.transform.localScale.x/150,0,
-																base.transform.localScale.x/350);
+													new Vector3(transform.localScale.x/150,0,
+																transform.localScale.x/350);
 						renderer.material.SetTextureOffset("_MainTex", new Vector2(upCounter/5, 1));
 						
 						curFrameShadow++;
@@ -308,8 +308,8 @@ public class FireMove : MonoBehaviour
 							
 						if(upCounter == 1)
 						{
-							base.transform.position = 
-								new Vector3(base.transform.position.x,1.1f,base.transform.position.z);
+							transform.position = 
+								new Vector3(transform.position.x,1.1f,transform.position.z);
 						}
 							
 						upCounter++;
@@ -336,8 +336,8 @@ public class FireMove : MonoBehaviour
 					else if(upCounter >= upCounterMax-4 && upCounter <= upCounterMax-1)
 					{
 						fireGO.transform.position = fireGO.transform.position + 
-													new Vector3(base.transform.localScale.x/150,0,
-																base.transform.localScale.x/350);
+													new Vector3(transform.localScale.x/150,0,
+																transform.localScale.x/350);
 						
 						renderer.material.SetTextureOffset("_MainTex", new Vector2((24-upCounter)/5, 1));
 						
@@ -394,12 +394,12 @@ public class FireMove : MonoBehaviour
 				Destroy(fireGO);
 				fireOn = false;
 			}
-			fireGO = Instantiate(fire, base.transform.position+
-									   new Vector3(base.transform.localScale.x/8,0,
-												   base.transform.localScale.x/8),
-								   base.transform.rotation) as GameObject;
+			fireGO = Instantiate(fire, transform.position+
+									   new Vector3(transform.localScale.x/8,0,
+												   transform.localScale.x/8),
+								   transform.rotation) as GameObject;
 			fireGO.transform.Rotate(0,270,90);
-			fireGO.transform.parent = base.transform;
+			fireGO.transform.parent = transform;
 			fireOn = true;
 		}
 		curFrame++;
@@ -448,7 +448,7 @@ public class FireMove : MonoBehaviour
 						CompName = hit.collider.name;
 						if(hit.collider.name == "Zippo" || hit.collider.name == "ZippoAnimated")
 						{
-							if(hit.collider.transform.position == base.transform.position)
+							if(hit.collider.transform.position == transform.position)
 							{
 								touchFingerID = touch.fingerId;
 								OldCoord = ray.GetPoint(distance);
@@ -460,15 +460,15 @@ public class FireMove : MonoBehaviour
 								
 								if(PlayerPrefs.GetString("ResizeGameHud") != "Yes")
 								{
-									base.transform.localScale = startLocalScale * 1.5f;
+									transform.localScale = startLocalScale * 1.5f;
 								}
 								else
 								{
-									base.transform.localScale = startLocalScale * 1.2f;
+									transform.localScale = startLocalScale * 1.2f;
 								}
-								base.transform.position = new Vector3(base.transform.position.x,
-																	  3,
-																	  base.transform.position.z);
+								transform.position = new Vector3(transform.position.x,
+																 3,
+																 transform.position.z);
 								
 								shadowGO.transform.localPosition = shadowMovePos;
 								
@@ -488,7 +488,7 @@ public class FireMove : MonoBehaviour
 						{
 						    drag = false;
 						    closeZippo = true;
-						    base.transform.localScale = startLocalScale;
+						    transform.localScale = startLocalScale;
 						    upCounter = 0;
 						}
 					}
@@ -504,7 +504,7 @@ public class FireMove : MonoBehaviour
 		    {
 		        drag = false;
 		        closeZippo = true;
-		        base.transform.localScale = startLocalScale;
+		        transform.localScale = startLocalScale;
 		        upCounter = 0;
 		    }
 		}	
@@ -522,7 +522,7 @@ public class FireMove : MonoBehaviour
 				CompName = hit.collider.name;
 				if(hit.collider.name == "Zippo" || hit.collider.name == "ZippoAnimated")
 				{
-					if(hit.collider.transform.position == base.transform.position)
+					if(hit.collider.transform.position == transform.position)
 					{
 					
 					    OldCoord = ray.GetPoint(distance);
@@ -534,16 +534,16 @@ public class FireMove : MonoBehaviour
 						{
 							if(PlayerPrefs.GetString("ResizeGameHud") != "Yes")
 							{
-					    		base.transform.localScale = startLocalScale * 1.5f;
+					    		transform.localScale = startLocalScale * 1.5f;
 							}
 							else
 							{
-								base.transform.localScale = startLocalScale * 1.2f;
+								transform.localScale = startLocalScale * 1.2f;
 							}
 						}	
-					    base.transform.position = new Vector3(base.transform.position.x,
+					    transform.position = new Vector3(transform.position.x,
 					                                          3,
-					                                          base.transform.position.z);
+					                                          transform.position.z);
 					    
 						shadowGO.transform.localPosition = shadowMovePos;
 					    
@@ -563,7 +563,7 @@ public class FireMove : MonoBehaviour
 		{
 		    drag = false;
 		    closeZippo = true;
-		    base.transform.localScale = startLocalScale;
+		    transform.localScale = startLocalScale;
 		    upCounter = 0;
 		}
 		

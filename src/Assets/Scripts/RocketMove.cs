@@ -1224,7 +1224,7 @@ public class RocketMove : MonoBehaviour {
 			RocketMeshType = "Rocket_r_"+rocketTexNum;
 			RocketMeshTypeGlobal = "Rocket_r";
 		} else {
-			base.renderer.material.mainTexture = Resources.Load("Rail_clock_green") as Texture;
+			renderer.material.mainTexture = Resources.Load("Rail_clock_green") as Texture;
 		}
 		int i = 0;
 		RocketFlyAnimMas = new Texture[10];
