@@ -514,7 +514,7 @@ public class RailObjectMove : MonoBehaviour
         
 
         float rotateDirectionFloat;
-        if (rotateDirection) { rotateDirectionFloat = 1; } else { rotateDirectionFloat = -1; };
+        if (rotateDirection) { rotateDirectionFloat = 1; } else { rotateDirectionFloat = -1; }
 
         Vector2 smsPack = new Vector2(length, rotateDirectionFloat);
 

@@ -1055,7 +1055,7 @@ public class RocketMove : MonoBehaviour {
 					if(boxColliderGO) {
 						boxColliderGO.isTrigger = true;
 						boxColliderGO.size = new Vector3(0.25f,1f,0.5f);
-						boxColliderGO.center = rocketBoxColliderCenter;;
+						boxColliderGO.center = rocketBoxColliderCenter;
 					}
 				}
 				

@@ -287,8 +287,7 @@ public class RotaterMove : MonoBehaviour {
 			prismRotateDirection = !prismRotateDirection;
 			compName = hit.collider.name;
 			GameObject[] Gb = GameObject.FindGameObjectsWithTag("Reflector");	
-			foreach (GameObject f in Gb) {
-				GameObject obj = (GameObject)f;	
+			foreach (GameObject obj in Gb) {
 				if(obj.name == "Prism" && obj.transform.position != transform.position) {
 					obj.SendMessage("OnTrigerSet");
 				}

@@ -112,7 +112,7 @@ public class SetWorldTexture : MonoBehaviour {
 
 	void InitElectroBlik2() {
 		currentGO = Instantiate(electroWorldAnim, transform.position - new Vector3(0f, 0.25f, 0f), transform.rotation) as GameObject;
-		currentGO.transform.position = new Vector3(3.16f, -1f, -6.4f);;
+		currentGO.transform.position = new Vector3(3.16f, -1f, -6.4f);
 	}
 
 	void InitMagnetoBlik1() {
@@ -123,7 +123,7 @@ public class SetWorldTexture : MonoBehaviour {
 	
 	void InitMagnetoBlik2() {
 		currentGO = Instantiate(magnetoWorldAnim, transform.position - new Vector3(0f, 0.25f, 0f), transform.rotation) as GameObject;
-		currentGO.transform.position = new Vector3(3.16f, -1f, -6.4f);;
+		currentGO.transform.position = new Vector3(3.16f, -1f, -6.4f);
 		currentGO.name = "MagnetoBlik2";
 	}
 
