@@ -632,24 +632,24 @@ public class ButtonsTouch : MonoBehaviour {
 					//---------------
 					if(Physics.Raycast(ray, out hit, 100)) {
 						//---------------
-						float KceffCoeff = 7;
+						float dragCoeff = 7;
 						float distProc = 0.1f;
 						//---------------
 						float targetPosZ = infoMainPosZ - (infoTouchPosZ - hit.point.z);
 						float currentPosZ = creditsMainGO.transform.position.z;
 						float dragStep = 
-							Time.deltaTime*KceffCoeff*Mathf.Abs(targetPosZ-currentPosZ);
+							Time.deltaTime*dragCoeff*Mathf.Abs(targetPosZ-currentPosZ);
 						if (targetPosZ > currentPosZ + distProc){
 							//---
 							creditsMainGO.transform.position += new Vector3(0, 0, dragStep);
 							//---
-							infoAutoDragCoeff = KceffCoeff*2;
+							infoAutoDragCoeff = dragCoeff*2;
 							//---
 						} else if (targetPosZ < currentPosZ - distProc){
 							//---
 							creditsMainGO.transform.position -= new Vector3(0, 0, dragStep);
 							//---
-							infoAutoDragCoeff = -KceffCoeff*2;
+							infoAutoDragCoeff = -dragCoeff*2;
 							//---
 						} else{
 							infoAutoDragCoeff = 1;	
@@ -1129,18 +1129,18 @@ public class ButtonsTouch : MonoBehaviour {
 		//--------------
 		levelStars = Mathf.RoundToInt(BonusOn.bonusNum);
 		//--------------
-		int CnangeStartTimeOne = 60;
+		int ChangeStartTimeOne = 60;
 		int SmallOneStarScore = 1000;
 		int LevelTimeSecScore = 1000;
 		int TimeScorePointMax = 8000;
 		//--------------Score.Start
 		int TimeScorePoint = 0;
-		if ((levelTimeFloat-startTimeDelta) <= CnangeStartTimeOne){
+		if ((levelTimeFloat-startTimeDelta) <= ChangeStartTimeOne){
 			TimeScorePoint = (int)(TimeScorePointMax - 
 				(levelTimeFloat-startTimeDelta)*100f);
 		} else{
 			TimeScorePoint = (int)(2000f - 
-				(levelTimeFloat-startTimeDelta - CnangeStartTimeOne)*10f);
+				(levelTimeFloat-startTimeDelta - ChangeStartTimeOne)*10f);
 		}
 		//---Score.MinMax
 		if (TimeScorePoint > TimeScorePointMax){

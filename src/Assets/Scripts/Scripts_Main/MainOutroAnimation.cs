@@ -329,12 +329,12 @@ public class MainOutroAnimation : MonoBehaviour {
 			// CLEAR are objects
 			Object[] objects = FindObjectsOfType(typeof(GameObject));
 			foreach (Object o in objects) {
-				GameObject aa = (GameObject)o;
-				if (aa.name != "bgPlane"
-				    && aa.name != "__Directional light" && aa.name != "__Main Camera"
-				    && aa.tag != "loadingAnimation" && aa.tag != "loadingViewGO"
-				    && aa.tag != "GameMusicTag") {
-					Destroy(aa);
+				GameObject go = (GameObject)o;
+				if (go.name != "bgPlane"
+				    && go.name != "__Directional light" && go.name != "__Main Camera"
+				    && go.tag != "loadingAnimation" && go.tag != "loadingViewGO"
+				    && go.tag != "GameMusicTag") {
+					Destroy(go);
 				}
 			}
 			System.GC.Collect();

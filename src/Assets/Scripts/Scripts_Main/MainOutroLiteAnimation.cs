@@ -49,14 +49,14 @@ public class MainOutroLiteAnimation : MonoBehaviour {
 		posMinX = -81.5f;
 		
 		/////////// create man
-		GameObject cLST_GO = Resources.Load("Tutorial_R_O") as GameObject;
+		GameObject levelTextHelp = Resources.Load("Tutorial_R_O") as GameObject;
 		manGO = Instantiate(
-			cLST_GO,
+			levelTextHelp,
 			new Vector3(15.0f, 0.9f, -4.0f),
 			new Quaternion(0.0f, 0.0f, 0.0f, 0.0f)
 			) as GameObject;
 		manGO.transform.eulerAngles = new Vector3(0.0f, 180.0f, 0.0f);
-		cLST_GO = null;
+		levelTextHelp = null;
 		
 		Destroy(manGO.gameObject);
 		manGO = null;
@@ -70,14 +70,14 @@ public class MainOutroLiteAnimation : MonoBehaviour {
 				manOffTime = Time.time + 2.0f;
 				manSendMessage = false;
 				// create man
-				GameObject cLST_GO = Resources.Load("Tutorial_R_D") as GameObject;
+				GameObject levelTextHelp = Resources.Load("Tutorial_R_D") as GameObject;
 				manGO = Instantiate(
-					cLST_GO,
+					levelTextHelp,
 					new Vector3(15.0f, 0.9f, -4.0f),
 					new Quaternion(0.0f, 0.0f, 0.0f, 0.0f)
 					) as GameObject;
 				manGO.transform.eulerAngles = new Vector3(0.0f, 180.0f, 0.0f);
-				cLST_GO = null;
+				levelTextHelp = null;
 				}
 			}
 		

@@ -68,16 +68,16 @@ public class StartUp : MonoBehaviour
 			
 			if(Application.platform != RuntimePlatform.IPhonePlayer)
 			{
-				float currentY = Screen.width;
-				float currentX = Screen.height;			
+				float screenWidth = Screen.width;
+				float screenHeight = Screen.height;			
 				
-				if(currentY > currentX)
+				if(screenWidth > screenHeight)
 				{
-					deviceResolution = currentY / currentX;
+					deviceResolution = screenWidth / screenHeight;
 				}
 				else
 				{
-					deviceResolution = currentX / currentY;
+					deviceResolution = screenHeight / screenWidth;
 				}
 				
 	            PlayerPrefs.SetFloat("DeviceResolutionRatio",  deviceResolution );
@@ -433,14 +433,14 @@ public class StartUp : MonoBehaviour
 			if(currentGO != null && deviceResolution != 0)
 			{
 				float getDeviceResolutionSizeZ = PlayerPrefs.GetFloat("DeviceResolutionSizeZ");
-				float getPPosituonX            = currentGO.transform.position.x;
+				float getPositionX             = currentGO.transform.position.x;
 			
 				if(getDeviceResolutionSizeZ != 0)
 				{
-					getPPosituonX = getDeviceResolutionSizeZ * deviceResolution / 2 - 1.2f;				
+					getPositionX = getDeviceResolutionSizeZ * deviceResolution / 2 - 1.2f;				
 				}
 			
-	            currentGO.transform.position = new Vector3(getPPosituonX, currentGO.transform.position.y, currentGO.transform.position.z);
+	            currentGO.transform.position = new Vector3(getPositionX, currentGO.transform.position.y, currentGO.transform.position.z);
 			}			
         }	
 	}
